@@ -27,6 +27,12 @@ namespace ObriLia
                 ! + sep + subDir + sep;
         }
 
+        Assembly? Resolve(object? sender, ResolveEventArgs args)
+        {
+            string path = msalDir_ + AssemblyName(args.Name) + ".dll";
+            return File.Exists(path) ? Assembly.LoadFrom(path) : null;
+        }
+
         public static void Setup()
         {
             AppDomain.CurrentDomain.AssemblyResolve += new ManagedDeps("MSAL").Resolve;
