@@ -15,10 +15,7 @@ namespace ObriLia.MSAL
 
         public unsafe nint Invoke()
         {
-            nint s = new IntPtr(m_hWnd);
-            // Keeps this handler reachable until the stored handle has been read and returned.
-            GC.KeepAlive(this);
-            return s;
+            return new IntPtr(m_hWnd);
         }
 
         public static unsafe GetWindow NewDelegate(HWND__* hWnd) => 
